@@ -38,7 +38,7 @@ namespace ElementsStruct
      list.listName = lines[1 + l * 4];
      br.ReadBytes(int.Parse(lines[2 + l * 4]));
      list.elementFields = lines[3 + l * 4].Split(';');
-     string[] types = lines[4 + l * 4].Split(';');
+     string[][] types = lines[4 + l * 4].Split(';').Select(t => t.Split(':')).ToArray();
      list.elementValues = new object[br.ReadInt32()][];
      for (int e = 0; e < list.elementValues.Length; e++)
      {
@@ -51,9 +51,8 @@ namespace ElementsStruct
    }
   }
 
-  static object ReadValue(BinaryReader br, string type)
+  static object ReadValue(BinaryReader br, string[] t)
   {
-   string[] t = type.Split(':');
    switch (t[0])
    {
     case "int16": return br.ReadInt16();
@@ -64,7 +63,7 @@ namespace ElementsStruct
     case "byte": return br.ReadBytes(int.Parse(t[1]));
     case "wstring": return UpToNul(Encoding.Unicode.GetString(br.ReadBytes(int.Parse(t[1]))));
     case "string": return UpToNul(Encoding.GetEncoding(936).GetString(br.ReadBytes(int.Parse(t[1]))));
-    default: throw new InvalidDataException("Unknown field type in elements config: " + type);
+    default: throw new InvalidDataException("Unknown field type in elements config: " + string.Join(":", t));
    }
   }
 
