@@ -316,7 +316,7 @@ namespace GshopMassImporter
 
             if (checkBox3.Checked)
             {
-                if (el.GetValue(element_list.SelectedIndex, element_items.SelectedIndex, getElValuePosition(EmbeddedStrings.ReadPrefixedString(718))) == settings2.Text)
+                if (el.GetValue(element_list.SelectedIndex, element_items.SelectedIndices[sid], getElValuePosition(EmbeddedStrings.ReadPrefixedString(718))) == settings2.Text)
                 {
                     execute = EmbeddedData.ReadInt32(580) != 0;
                 }
@@ -439,9 +439,9 @@ namespace GshopMassImporter
         }
 
         /// <summary>
-        /// Removes shop items by comparing each item's decoded name with the selected row text. The
-        /// match is by name, not by position, because the listed rows are filtered and do not line
-        /// up with shop.gshi.
+        /// Removes shop items of the shown subcategory by comparing each item's decoded name with the
+        /// selected row text. The match is by name, not by position, because the listed rows are
+        /// filtered and do not line up with shop.gshi.
         /// </summary>
         private void удалитьToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -454,8 +454,14 @@ namespace GshopMassImporter
 
                     for (int r = EmbeddedData.ReadInt32(732); r < shop.gshi.Count; r += EmbeddedData.ReadInt32(744))
                         for (int i = EmbeddedData.ReadInt32(736); i < gshop_items.SelectedItems.Count; i += EmbeddedData.ReadInt32(740))
-                            if (arrByteToStrUnicode(shop.gshi[r].item_name) == gshop_items.SelectedItems[i].ToString())
+                            if (shop.gshi[r].cat_id == gshop_cats.SelectedIndex && shop.gshi[r].subcat_id == gshop_subcats.SelectedIndex
+                                && arrByteToStrUnicode(shop.gshi[r].item_name) == gshop_items.SelectedItems[i].ToString())
+                            {
+                                // The next item moves into r, so r is looked at again.
                                 shop.gshi.RemoveAt(r);
+                                r -= EmbeddedData.ReadInt32(744);
+                                break;
+                            }
 
                 }
 
