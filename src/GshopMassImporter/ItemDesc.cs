@@ -20,51 +20,53 @@ namespace GshopMassImporter
         {
             ItemDescTxt tmp = new ItemDescTxt();
             List<ItemDescTxt> desclist = new List<ItemDescTxt>();
-            StreamReader sr = new StreamReader(path, System.Text.Encoding.GetEncoding("Shift_JIS"));
-            string line = "";
-            while ((line = sr.ReadLine()) != null)
+            using (StreamReader sr = new StreamReader(path, System.Text.Encoding.GetEncoding("Shift_JIS")))
             {
-                if (!line.Contains("nLangNo "))
+                string line = "";
+                while ((line = sr.ReadLine()) != null)
                 {
-                    if (!line.Contains("bNotUseFlag "))
+                    if (!line.Contains("nLangNo "))
                     {
-                        if (!line.Contains("cBase_Type "))
+                        if (!line.Contains("bNotUseFlag "))
                         {
-                            if (line != "")
+                            if (!line.Contains("cBase_Type "))
                             {
-                                tmp = new ItemDescTxt();
-                                string[] dt = line.Split(new char[] { '=' });
-                                string[] tmpid = dt[0].Split(new char[] { ']' });
-                                // A key longer than two characters after ']' starts a multi-line
-                                // entry: text accumulates until a line containing "cDescript "
-                                // appears, and that line's part after ']' is parsed as the id.
-                                if (tmpid[1].Length > 2)
+                                if (line != "")
                                 {
-                                    tmp.text = tmpid[1];
-                                    // If the file ends before a "cDescript " line, ReadLine
-                                    // returns null and Contains throws.
-                                    while (!(line = sr.ReadLine()).Contains("cDescript "))
+                                    tmp = new ItemDescTxt();
+                                    string[] dt = line.Split(new char[] { '=' });
+                                    string[] tmpid = dt[0].Split(new char[] { ']' });
+                                    // A key longer than two characters after ']' starts a multi-line
+                                    // entry: text accumulates until a line containing "cDescript "
+                                    // appears, and that line's part after ']' is parsed as the id.
+                                    if (tmpid[1].Length > 2)
                                     {
-                                        tmp.text += line;
+                                        tmp.text = tmpid[1];
+                                        // If the file ends before a "cDescript " line, ReadLine
+                                        // returns null and Contains throws.
+                                        while (!(line = sr.ReadLine()).Contains("cDescript "))
+                                        {
+                                            tmp.text += line;
+                                        }
+                                        string[] idsplit = line.Split(new char[] { ']' });
+                                        tmp.id = int.Parse(idsplit[1]);
                                     }
-                                    string[] idsplit = line.Split(new char[] { ']' });
-                                    tmp.id = int.Parse(idsplit[1]);
-                                }
-                                else
-                                {
-                                    // Short keys are taken as the id itself, with the text after
-                                    // '=' as the description.
-                                    tmp.text = dt[1];
-                                    tmp.id = int.Parse(tmpid[1]);
-                                }
+                                    else
+                                    {
+                                        // Short keys are taken as the id itself, with the text after
+                                        // '=' as the description.
+                                        tmp.text = dt[1];
+                                        tmp.id = int.Parse(tmpid[1]);
+                                    }
 
-                                desclist.Add(tmp);
+                                    desclist.Add(tmp);
+                                }
                             }
                         }
                     }
                 }
+                sr.Close();
             }
-            sr.Close();
             return desclist;
         }
         /// <summary>
