@@ -1,10 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
-using System.Net.Mail;
-using System.IO.Compression;
-using System.Reflection.Emit;
-using System.Runtime.CompilerServices;
 
 namespace GshopMassImporter
 {
