@@ -18,7 +18,7 @@ namespace GshopMassImporter
 
         ElementsStruct.eListCollection el;
 
-        public System.Collections.Generic.List<ItemDescTxt> item_desc;
+        public List<ItemDescTxt> item_desc;
 
         private int name;
 
@@ -91,9 +91,7 @@ namespace GshopMassImporter
 
                     for (int i = EmbeddedData.ReadInt32(444); i < shop.cats.Count; i += EmbeddedData.ReadInt32(448))
                     {
-                        System.Windows.Forms.ListBox.ObjectCollection gshop_cats1 = gshop_cats.Items;
-                        GshopCat cat = shop.cats[i];
-                        int num = gshop_cats1.Add(arrByteToStrUnicode(cat.name));
+                        gshop_cats.Items.Add(arrByteToStrUnicode(shop.cats[i].name));
                     }
 
                     break;
@@ -108,10 +106,7 @@ namespace GshopMassImporter
                     {
 
 
-                        System.Windows.Forms.ListBox.ObjectCollection gshop_cats1 = gshop_subcats.Items;
-
-                        GshopSubCat subcat = shop.cats[gshop_cats.SelectedIndex].gssc[j];
-                        int num = gshop_cats1.Add(arrByteToStrUnicode(subcat.name));
+                        gshop_subcats.Items.Add(arrByteToStrUnicode(shop.cats[gshop_cats.SelectedIndex].gssc[j].name));
 
                         j += EmbeddedData.ReadInt32(456);
                     }
@@ -132,12 +127,9 @@ namespace GshopMassImporter
                         // indices.
                         if (gi.cat_id == gshop_cats.SelectedIndex)
                         {
-                            GshopItem gi2 = shop.gshi[h];
-                            if (gi2.subcat_id == gshop_subcats.SelectedIndex)
+                            if (gi.subcat_id == gshop_subcats.SelectedIndex)
                             {
-                                System.Windows.Forms.ListBox.ObjectCollection gshop_cats1 = gshop_items.Items;
-                                GshopItem gi3 = shop.gshi[h];
-                                int num = gshop_cats1.Add(arrByteToStrUnicode(gi3.item_name));
+                                gshop_items.Items.Add(arrByteToStrUnicode(gi.item_name));
                             }
                         }
 
@@ -153,13 +145,12 @@ namespace GshopMassImporter
 
                     for (int g = EmbeddedData.ReadInt32(468); g < el.Lists.Length; g += EmbeddedData.ReadInt32(492))
                     {
-                        System.Windows.Forms.ComboBox.ObjectCollection gshop_cats1 = element_list.Items;
                         object[] objArray = new object[EmbeddedData.ReadInt32(472)];
                         objArray[EmbeddedData.ReadInt32(476)] = EmbeddedStrings.ReadPrefixedString(665);
                         objArray[EmbeddedData.ReadInt32(480)] = g;
                         objArray[EmbeddedData.ReadInt32(484)] = EmbeddedStrings.ReadPrefixedString(668);
                         objArray[EmbeddedData.ReadInt32(488)] = el.Lists[g].listName;
-                        int num = gshop_cats1.Add( string.Concat(objArray) );
+                        element_list.Items.Add( string.Concat(objArray) );
                     }
 
                     break;
@@ -180,7 +171,7 @@ namespace GshopMassImporter
 
                         // Each row shows the id and the name of one element value. The add handler
                         // depends on the row index being the element index.
-                        int num = element_items.Items.Add( EmbeddedStrings.ReadPrefixedString(665) + el.GetValue(element_list.SelectedIndex, z, id) + EmbeddedStrings.ReadPrefixedString(668) + el.GetValue(element_list.SelectedIndex, z, name));
+                        element_items.Items.Add( EmbeddedStrings.ReadPrefixedString(665) + el.GetValue(element_list.SelectedIndex, z, id) + EmbeddedStrings.ReadPrefixedString(668) + el.GetValue(element_list.SelectedIndex, z, name));
 
                         z += EmbeddedData.ReadInt32(500);
                     }
