@@ -145,12 +145,12 @@ namespace GshopMassImporter
 
                     for (int g = EmbeddedData.ReadInt32(468); g < el.Lists.Length; g += EmbeddedData.ReadInt32(492))
                     {
-                        object[] objArray = new object[EmbeddedData.ReadInt32(472)];
-                        objArray[EmbeddedData.ReadInt32(476)] = EmbeddedStrings.ReadPrefixedString(665);
-                        objArray[EmbeddedData.ReadInt32(480)] = g;
-                        objArray[EmbeddedData.ReadInt32(484)] = EmbeddedStrings.ReadPrefixedString(668);
-                        objArray[EmbeddedData.ReadInt32(488)] = el.Lists[g].listName;
-                        element_list.Items.Add( string.Concat(objArray) );
+                        object[] row_parts = new object[EmbeddedData.ReadInt32(472)];
+                        row_parts[EmbeddedData.ReadInt32(476)] = EmbeddedStrings.ReadPrefixedString(665);
+                        row_parts[EmbeddedData.ReadInt32(480)] = g;
+                        row_parts[EmbeddedData.ReadInt32(484)] = EmbeddedStrings.ReadPrefixedString(668);
+                        row_parts[EmbeddedData.ReadInt32(488)] = el.Lists[g].listName;
+                        element_list.Items.Add( string.Concat(row_parts) );
                     }
 
                     break;
